@@ -1,0 +1,33 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Android.JB.Uhf {
+	/// <summary>
+	///  The antenna reflection that the UHF reader reports.</summary>
+	[global::Android.Runtime.Register ("android/jb/uhf/ReflectionBean", DoNotGenerateAcw=true)]
+	public class ReflectionBean : global::Java.Lang.Object {
+
+		internal static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected ReflectionBean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("android/jb/uhf/ReflectionBean", typeof (ReflectionBean));
+	}
+}
