@@ -174,6 +174,7 @@ namespace MobileSMARTS.DT94
 
         void LogWrite(string v)
         {
+            Log.Write(v);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace android_serialport_api
 		public static byte[] readAvailable (Stream input)
 		{
 			var bytes = new byte [input.Length];
-			input.Read (bytes, 0, bytes.Length);
+			input.ReadExactly (bytes, 0, bytes.Length);
 			return bytes.Length == 0 ? null : bytes;
 		}
 
