@@ -9,8 +9,6 @@ namespace android.jb.psam
 {
 	public class PsamController
 	{
-		public const string TAG = "PsamController";
-
 		// The hardware version of the stand-in device's card module.
 		const int ModuleVersion = 1;
 

@@ -7,8 +7,6 @@ namespace android.jb.rs232
 {
 	public class RS232Controller
 	{
-		public const string TAG = "RS232Controller";
-
 		static RS232Controller instance;
 
 		public Java.IO.File versionFile;

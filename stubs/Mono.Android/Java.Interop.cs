@@ -21,18 +21,13 @@ namespace Java.Interop
 		[FieldOffset (0)] internal bool z;
 		[FieldOffset (0)] internal sbyte b;
 		[FieldOffset (0)] internal char c;
-		[FieldOffset (0)] internal short s;
 		[FieldOffset (0)] internal int i;
-		[FieldOffset (0)] internal long j;
-		[FieldOffset (0)] internal float f;
-		[FieldOffset (0)] internal double d;
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JniArgumentValue (bool value) : this () { z = value; }
 		public JniArgumentValue (sbyte value) : this () { b = value; }
 		public JniArgumentValue (char value) : this () { c = value; }
 		public JniArgumentValue (int value) : this () { i = value; }
-		public JniArgumentValue (long value) : this () { j = value; }
 		public JniArgumentValue (IntPtr value) : this () { l = value; }
 	}
 

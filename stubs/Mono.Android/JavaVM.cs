@@ -246,11 +246,7 @@ namespace Java.Interop
 			if (type == typeof (bool)) return value.z;
 			if (type == typeof (sbyte)) return value.b;
 			if (type == typeof (char)) return value.c;
-			if (type == typeof (short)) return value.s;
 			if (type == typeof (int)) return value.i;
-			if (type == typeof (long)) return value.j;
-			if (type == typeof (float)) return value.f;
-			if (type == typeof (double)) return value.d;
 			if (type == typeof (IntPtr)) return value.l;
 			return ToJava (Get (value.l), type);
 		}
@@ -261,7 +257,6 @@ namespace Java.Interop
 			if (type == typeof (sbyte)) return new JniArgumentValue ((sbyte) value);
 			if (type == typeof (char)) return new JniArgumentValue ((char) value);
 			if (type == typeof (int)) return new JniArgumentValue ((int) value);
-			if (type == typeof (long)) return new JniArgumentValue ((long) value);
 			return new JniArgumentValue (NewRef (value));
 		}
 
@@ -293,7 +288,7 @@ namespace Java.Interop
 			values [0] = IntPtr.Zero;
 			values [1] = NewRef (peer);
 			for (int i = 2; i < values.Length; i++)
-				values [i] = FromJniRaw (args [i - 2], parameters [i].ParameterType);
+				values [i] = FromJni (args [i - 2], parameters [i].ParameterType);
 			try {
 				var result = handler.DynamicInvoke (values);
 				return result is IntPtr handle ? Take (handle) : result;
@@ -303,11 +298,6 @@ namespace Java.Interop
 			} finally {
 				Delete ((IntPtr) values [1]);
 			}
-		}
-
-		static object FromJniRaw (JniArgumentValue value, Type type)
-		{
-			return type == typeof (IntPtr) ? value.l : FromJni (value, type);
 		}
 
 		/// <summary>Serves a Java-side interface call on a C# object through its [Register] connectors.</summary>

@@ -25,7 +25,7 @@ namespace DT94.Tests
 		}
 
 		[Fact]
-		public void ChecksAndTheCurrentDate ()
+		public void ChecksDatesAndExit ()
 		{
 			Assert.True (Tools.IsEmpty (""));
 			Assert.False (Tools.IsEmpty ("x"));
@@ -37,6 +37,10 @@ namespace DT94.Tests
 			var now = Tools.NowDate;
 			Assert.InRange (now.Time, DateTimeOffset.Now.AddMinutes (-1).ToUnixTimeMilliseconds (), DateTimeOffset.Now.ToUnixTimeMilliseconds ());
 			Assert.Equal (DateTime.Now.ToString ("yyyy-MM-dd"), Tools.Formatd.Format (now));
+
+			var activity = new Android.App.Activity ();
+			Tools.OnExit (activity);
+			Assert.True (activity.IsFinishing);
 		}
 	}
 }
