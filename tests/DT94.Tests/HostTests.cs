@@ -109,7 +109,8 @@ namespace DT94.Tests
 			Assert.False (scanner.GlobalKeyDown (Keycode.Enter));
 			Assert.False (scanner.GlobalKeyUp (Keycode.Enter));
 			scanner.TurnOff ();
-			Press (scanner, "4006381333931");
+			scanner.GlobalKeyDown (Keycode.F9);
+			scanner.GlobalKeyUp (Keycode.F9);
 			Assert.Empty (scans);
 		}
 
