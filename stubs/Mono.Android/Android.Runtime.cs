@@ -88,11 +88,9 @@ namespace Android.Runtime
 		{
 			if (array_ptr == IntPtr.Zero)
 				return null;
-			var source = (Array) JavaVM.Get (array_ptr);
+			var source = (Array) JavaVM.Get (array_ptr, transfer);
 			var copy = Array.CreateInstance (element_type, source.Length);
 			Array.Copy (source, copy, source.Length);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				DeleteLocalRef (array_ptr);
 			return copy;
 		}
 
@@ -113,10 +111,7 @@ namespace Android.Runtime
 
 		public static string GetString (IntPtr value, JniHandleOwnership transfer)
 		{
-			var text = (string) JavaVM.Get (value);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				DeleteLocalRef (value);
-			return text;
+			return (string) JavaVM.Get (value, transfer);
 		}
 
 		public static IntPtr ToLocalJniHandle (IJavaObject value)
@@ -186,9 +181,7 @@ namespace Android.Runtime
 		{
 			if (handle == IntPtr.Zero)
 				return null;
-			var list = (System.Collections.IList) JavaVM.Get (handle);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JNIEnv.DeleteLocalRef (handle);
+			var list = (System.Collections.IList) JavaVM.Get (handle, transfer);
 			return list.Cast<object> ().Select (e => (T) Java.Lang.Object.ToManaged (e, typeof (T))).ToList ();
 		}
 	}
@@ -214,10 +207,7 @@ namespace Android.Runtime
 	{
 		public static Stream FromJniHandle (IntPtr handle, JniHandleOwnership transfer)
 		{
-			var stream = (Stream) JavaVM.Get (handle);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JNIEnv.DeleteLocalRef (handle);
-			return stream;
+			return (Stream) JavaVM.Get (handle, transfer);
 		}
 	}
 

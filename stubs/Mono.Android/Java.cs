@@ -44,11 +44,9 @@ namespace Java.Lang
 		/// <summary>Makes this the peer of the Java-side object that value refers to.</summary>
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
-			var javaObject = JavaVM.Get (value);
+			var javaObject = JavaVM.Get (value, transfer);
 			handle = JavaVM.NewRef (javaObject);
 			JavaVM.SetPeer (javaObject, this);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JNIEnv.DeleteLocalRef (value);
 		}
 
 		public void Dispose ()

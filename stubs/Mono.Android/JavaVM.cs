@@ -70,11 +70,12 @@ namespace Java.Interop
 				refs.Remove (handle);
 		}
 
-		/// <summary>The value of a local reference, which is deleted.</summary>
-		public static object Take (IntPtr handle)
+		/// <summary>The value of a reference, which is deleted where transfer hands a local reference over.</summary>
+		public static object Get (IntPtr handle, JniHandleOwnership transfer)
 		{
 			var value = Get (handle);
-			Delete (handle);
+			if (transfer == JniHandleOwnership.TransferLocalRef)
+				Delete (handle);
 			return value;
 		}
 
@@ -291,7 +292,7 @@ namespace Java.Interop
 				values [i] = FromJni (args [i - 2], parameters [i].ParameterType);
 			try {
 				var result = handler.DynamicInvoke (values);
-				return result is IntPtr handle ? Take (handle) : result;
+				return result is IntPtr handle ? Get (handle, JniHandleOwnership.TransferLocalRef) : result;
 			} catch (TargetInvocationException e) {
 				ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
 				throw;
