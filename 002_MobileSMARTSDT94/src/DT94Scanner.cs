@@ -87,12 +87,11 @@ namespace MobileSMARTS.DT94
         {
             if (IsTurnedOn)
             {
-                // In quick mode a running read is only flagged as stopped; Barcode_Stop is not
-                // called here.
+                // A running read is stopped in both modes: in quick mode the scanner stays open,
+                // and key-up skips the stop once turned off.
                 if (isReading)
                 {
-                    if (_quickMode == false)
-                        manager.Barcode_Stop();
+                    manager.Barcode_Stop();
                     isReading = false;
                 }
 

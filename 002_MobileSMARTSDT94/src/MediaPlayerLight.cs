@@ -40,7 +40,7 @@ namespace MobileSMARTS.DT94
             catch (Exception)
             {
                 // On failure the player is released and one new attempt is made; any error on that
-                // attempt is ignored, and the retried player is never released.
+                // attempt is ignored, and the retried player frees itself when playback ends.
                 try
                 {
                     if (mediaPlayer != null)
@@ -48,6 +48,7 @@ namespace MobileSMARTS.DT94
 
                     mediaPlayer = CreateMediaPlayer(resID);
                     mediaPlayer.Start();
+                    mediaPlayer.Completion += (q, w) => mediaPlayer.Release();
                 }
                 catch (Exception)
                 {
