@@ -89,12 +89,12 @@ namespace Android.JB.Powersecurity
 		{
 			// A subclass created through the (IntPtr, JniHandleOwnership) path already has a
 			// handle, and creating a second Java instance here would replace it.
-			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+			if (Handle != IntPtr.Zero)
 				return;
 
 			// The runtime type goes to StartCreateInstance so that a managed subclass gets its own
 			// Java peer class, letting its overrides receive Java calls.
-			var __r = _members.InstanceMethods.StartCreateInstance ("()V", ((object) this).GetType (), null);
+			var __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			// Runs only once SetHandle has bound the handle, so that callbacks fired from the Java
 			// constructor can reach this managed object.
@@ -256,7 +256,7 @@ namespace Android.JB.Powersecurity
 			public IReceiveListenerImplementor(object sender)
 			    : base(Android.Runtime.JNIEnv.StartCreateInstance("mono/android/jb/powersecurity/PowerSecurityController_ReceiveListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
 			{
-				Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)this).Handle, "()V");
+				Android.Runtime.JNIEnv.FinishCreateInstance(Handle, "()V");
 				this.sender = sender;
 			}
 
