@@ -31,7 +31,7 @@ namespace MobileSMARTS.DT94
         {
             try
             {
-                _quickMode = SetQuickMode();
+                _quickMode = IsQuickMode();
 
                 // Runs only once per instance; a second Initialize call leaves the manager as it
                 // is.
@@ -62,13 +62,13 @@ namespace MobileSMARTS.DT94
         /// Returns true when the robust_mode file is absent, so quick mode is the default and
         /// creating the file switches to robust mode.
         /// </summary>
-        private bool SetQuickMode()
+        private bool IsQuickMode()
         {
             string Folder = Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "MobileSMARTSv3");
-            string StopFlagPath = Path.Combine(Folder, "robust_mode");
+            string RobustFlagPath = Path.Combine(Folder, "robust_mode");
 
             //проверяем файд с флагом робастности.
-            if (File.Exists(StopFlagPath) == false)
+            if (File.Exists(RobustFlagPath) == false)
                 return true;
             else
                 return false;
@@ -159,21 +159,19 @@ namespace MobileSMARTS.DT94
         /// <summary>
         /// Scanner callback: stops the scan after each code, so one trigger press gives one read.
         /// </summary>
-        public void Barcode_Read(byte[] p0, string p1, int p2)
+        public void Barcode_Read(byte[] barcode, string symbology, int length)
         {
             manager.Barcode_Stop();
             LogWrite("Read and stopped");
 
             MediaPlayerLight.PlayBarcodeSound(context);
             // Decodes with the platform default encoding; the type is always reported as unknown.
-            string readed = Encoding.Default.GetString(p0);
-            var codeType = UnknownBarcodeType;
-            OnScan(readed, codeType);
+            OnScan(Encoding.Default.GetString(barcode), UnknownBarcodeType);
         }
 
-        void LogWrite(string v)
+        void LogWrite(string message)
         {
-            Log.Write(v);
+            Log.Write(message);
         }
     }
 }

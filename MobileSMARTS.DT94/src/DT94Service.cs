@@ -47,9 +47,7 @@ namespace MobileSMARTS.DT94
 
             try
             {
-                DT94Scanner result = new DT94Scanner(this);
-
-                return result;
+                return new DT94Scanner(this);
             }
             catch (Exception e)
             {

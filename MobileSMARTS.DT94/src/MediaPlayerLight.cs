@@ -18,8 +18,7 @@ namespace MobileSMARTS.DT94
         /// </summary>
         public static void PlayBarcodeSound(Context context)
         {
-            var player = new MediaPlayerLight(context);
-            player.PlayResource(global::MobileSMARTS.DT94.Resource.Raw.beep_android);
+            new MediaPlayerLight(context).PlayResource(Resource.Raw.beep_android);
         }
         public void PlayResource(int resID)
         {
@@ -31,7 +30,7 @@ namespace MobileSMARTS.DT94
                     mediaPlayer.Start();
                     // The player frees itself when playback ends; the handler is attached after
                     // Start.
-                    mediaPlayer.Completion += (q, w) =>
+                    mediaPlayer.Completion += (sender, e) =>
                         {
                             mediaPlayer.Release();
                         };
@@ -48,7 +47,7 @@ namespace MobileSMARTS.DT94
 
                     mediaPlayer = CreateMediaPlayer(resID);
                     mediaPlayer.Start();
-                    mediaPlayer.Completion += (q, w) => mediaPlayer.Release();
+                    mediaPlayer.Completion += (sender, e) => mediaPlayer.Release();
                 }
                 catch (Exception)
                 {
@@ -57,8 +56,7 @@ namespace MobileSMARTS.DT94
         }
         MediaPlayer CreateMediaPlayer(int nResourceId)
         {
-            MediaPlayer mp = MediaPlayer.Create(context, nResourceId);
-            return mp;
+            return MediaPlayer.Create(context, nResourceId);
         }
 
     }
